@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+/// <summary>
+/// This class has no behaviour, so attaching it changes nothing.
+/// </summary>
+public class GiftADay : MonoBehaviour {
+	
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+
+
+
+}
