@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ClickMovement : MonoBehaviour {
+
+	public bool GameStarted;
+
+}
