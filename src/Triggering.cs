@@ -69,6 +69,7 @@ public class Triggering : MonoBehaviour {
 		else if(canDie)
 		{
 			
+			finalScore = upspawner.scoreCounter;
 			mc.OnGameEnd (finalScore);
 			Social.ReportScore(upspawner.scoreCounter, GPGSIds.leaderboard_world, (bool success) => {
 			});
@@ -88,7 +89,6 @@ public class Triggering : MonoBehaviour {
 			Time.timeScale = 0.6f;
 			// Invoke counts scaled time, so at 0.6 speed Reset runs about 1.67 real seconds later.
 			Invoke ("Reset", 1f);
-			finalScore = upspawner.scoreCounter;
 			finalScoreCounter.text = finalScore.ToString ();
 			// The stored high score changes only when beaten.
 			if(finalScore > PlayerPrefs.GetInt ("highscore"))

@@ -31,6 +31,7 @@ public class UnityAdsUnlock : MonoBehaviour {
 			counter.gameObject.SetActive (false);
 			lock5.sprite = Compas;
 			s.UnlockedItems ();
+			s.SelectedItem ();
 			break;
 		case ShowResult.Skipped:
 			Debug.Log("The ad was skipped before reaching the end.");
