@@ -132,10 +132,10 @@ public static class Example {
 			enemy.gameObject.AddComponent<SpriteRenderer> ();
 		}
 		SpriteRenderer background = Add<SpriteRenderer> ("Background");
-		background.sprite = Art ("background1");
+		background.sprite = Art ("background");
 		RandomBackground rb = background.gameObject.AddComponent<RandomBackground> ();
 		rb.background = background;
-		rb.backgrounds = new[] { Art ("background1"), Art ("background2") };
+		rb.backgrounds = new[] { Art ("level1"), Art ("level2") };
 		rb.specials = new[] { new GameObject ("Special", true) };
 		rb.specials[0].AddComponent<SpriteRenderer> ().sprite = Art ("special");
 
