@@ -150,8 +150,9 @@ public static class Example {
 		ui.highScore = highScore;
 
 		GameObject manager = new GameObject ("GameManager");
+		Sprite normalUp = Art ("powerUp");
 		var powerUp = new GameObject ("PowerUp", true);
-		powerUp.AddComponent<SpriteRenderer> ().sprite = Art ("powerUp");
+		powerUp.AddComponent<SpriteRenderer> ().sprite = normalUp;
 		powerUp.AddComponent<Rotateting> ();
 		var diamond = new GameObject ("Diamond", true) { tag = "Diamond" };
 		diamond.AddComponent<Collider> ().isTrigger = true;
@@ -169,7 +170,7 @@ public static class Example {
 		ups.score = score;
 		ups.ds = ds;
 		ups.biggerUp = Art ("powerUpBig");
-		ups.normalUp = Art ("powerUp");
+		ups.normalUp = normalUp;
 		ups.rb = rb;
 		ups.es = manager.AddComponent<EnemySpawner> ();
 		MisionsChecker mc = manager.AddComponent<MisionsChecker> ();

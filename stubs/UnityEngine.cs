@@ -27,25 +27,22 @@ namespace UnityEngine {
 			scenes[level] ();
 		}
 
-		internal static List<Collider> Colliders () {
-			return objects.Where (o => o.activeSelf).SelectMany (o => o.components.OfType<Collider> ()).ToList ();
-		}
-
-		static List<MonoBehaviour> Behaviours () {
-			return objects.Where (o => o.activeSelf).SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
+		// The components of type T on active objects.
+		internal static List<T> Active<T> () {
+			return objects.Where (o => o.activeSelf).SelectMany (o => o.components.OfType<T> ()).ToList ();
 		}
 
 		public static void Frame (params Touch[] touches) {
 			Time.deltaTime = step * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Input.touches = touches;
-			foreach (MonoBehaviour b in Behaviours ().Where (b => !b.started)) {
+			foreach (MonoBehaviour b in Active<MonoBehaviour> ().Where (b => !b.started)) {
 				b.started = true;
 				b.Call ("Start");
 			}
-			foreach (MonoBehaviour b in Behaviours ().Where (b => b.started))
+			foreach (MonoBehaviour b in Active<MonoBehaviour> ().Where (b => b.started))
 				b.Call ("Update");
-			List<Collider> colliders = Colliders ();
+			List<Collider> colliders = Active<Collider> ();
 			var now = new HashSet<(Collider, Collider)> ();
 			for (int i = 0; i < colliders.Count; i++) {
 				for (int j = i + 1; j < colliders.Count; j++) {
@@ -305,7 +302,7 @@ namespace UnityEngine {
 
 	public static class Physics {
 		public static Collider[] OverlapSphere (Vector3 position, float radius) {
-			return Engine.Colliders ().Where (c => Vector3.Distance (c.transform.position, position) <= radius + c.radius).ToArray ();
+			return Engine.Active<Collider> ().Where (c => Vector3.Distance (c.transform.position, position) <= radius + c.radius).ToArray ();
 		}
 	}
 

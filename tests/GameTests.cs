@@ -11,8 +11,6 @@ using Xunit;
 
 public class GameTests {
 
-	static readonly Color selected = new Color (0, 1, 0, 1), unlocked = Color.white;
-
 	public GameTests () {
 		PlayerPrefs.saved.Clear ();
 		PlayGamesPlatform.Instance = new PlayGamesPlatform ();
@@ -38,6 +36,7 @@ public class GameTests {
 	static Transform Ball { get { return GameObject.Find ("Ball").transform; } }
 	static UpsSpawner Spawner { get { return GameObject.Find ("GameManager").GetComponent<UpsSpawner> (); } }
 	static string TextOf (string name) { return GameObject.Find (name).GetComponent<Text> ().text; }
+	static Shop TheShop { get { return GameObject.Find ("Shop").GetComponent<Shop> (); } }
 	static Color ButtonColor (string skin) { return GameObject.Find (skin + "Button").GetComponent<Image> ().color; }
 
 	// Puts the ball on the power-up for one frame.
@@ -173,11 +172,11 @@ public class GameTests {
 		Assert.Equal (1, PlayerPrefs.GetInt ("peace"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("Selected"));
 		Assert.Equal ("0", TextOf ("Diamonds"));
-		Assert.Equal (selected, ButtonColor ("peace"));
+		Assert.Equal (TheShop.selectedColor, ButtonColor ("peace"));
 		Run ("tap Shop Unlock8Ball");
 		Assert.Equal (1, PlayerPrefs.GetInt ("Selected"));
-		Assert.Equal (selected, ButtonColor ("8ball"));
-		Assert.Equal (unlocked, ButtonColor ("peace"));
+		Assert.Equal (TheShop.selectedColor, ButtonColor ("8ball"));
+		Assert.Equal (TheShop.unlockedColor, ButtonColor ("peace"));
 	}
 
 	[Fact]
@@ -197,12 +196,12 @@ public class GameTests {
 		Run ("ad finished", "tap CompasAd ShowRewardedAd");
 		Assert.Equal (1, PlayerPrefs.GetInt ("compas"));
 		Assert.Equal (5, PlayerPrefs.GetInt ("Selected"));
-		Assert.Equal (selected, ButtonColor ("compas"));
-		Assert.Equal (unlocked, ButtonColor ("peace"));
+		Assert.Equal (TheShop.selectedColor, ButtonColor ("compas"));
+		Assert.Equal (TheShop.unlockedColor, ButtonColor ("peace"));
 		Run ("tap OrangeAd ShowRewardedAdOrange");
 		Assert.Equal (1, PlayerPrefs.GetInt ("orange"));
 		Assert.Equal (10, PlayerPrefs.GetInt ("Selected"));
-		Assert.Equal (selected, ButtonColor ("orange"));
+		Assert.Equal (TheShop.selectedColor, ButtonColor ("orange"));
 	}
 
 	[Theory]
