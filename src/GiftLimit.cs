@@ -6,8 +6,8 @@ public class GiftLimit : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Counts starts per day of year, keyed by its number as text, e.g. "32" on 1 February.
-		PlayerPrefs.SetInt (DateTime.Now.DayOfYear.ToString(), PlayerPrefs.GetInt (DateTime.Now.DayOfYear.ToString()) + 1);
+		// Counts starts per day, keyed by the date as text, e.g. "2027-02-01".
+		PlayerPrefs.SetInt (DateTime.Now.ToString("yyyy-MM-dd"), PlayerPrefs.GetInt (DateTime.Now.ToString("yyyy-MM-dd")) + 1);
 	}
 	
 	// Update is called once per frame

@@ -248,5 +248,8 @@ public class UpsSpawner : MonoBehaviour
 				temp.transform.position = new Vector3 (6.5f, 3.9f, 0);
 			break;
 		}
+		// The spot the ball stands on is drawn again, so it doesn't score twice.
+		if(Vector2.Distance(new Vector2(ball.position.x, ball.position.y), new Vector2(temp.transform.position.x, temp.transform.position.y)) < 2)
+			SpawnUps ();
 	}
 }

@@ -230,6 +230,6 @@ public class GameTests {
 	public void EachStartIsCountedForTheDay () {
 		Example.Load ();
 		Run ("tap UIManager Retry", "wait 1");
-		Assert.Equal (2, PlayerPrefs.GetInt (DateTime.Now.DayOfYear.ToString ()));
+		Assert.Equal (2, PlayerPrefs.GetInt (DateTime.Now.ToString ("yyyy-MM-dd")));
 	}
 }
