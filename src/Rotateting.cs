@@ -15,8 +15,7 @@ public class Rotateting : MonoBehaviour {
 		// Each frame adds 0.1 degrees, so the spin speed depends on frame rate, about 6 degrees a
 		// second at 60 fps.
 		i = i + 0.1f;
-		Vector3 v1 = new Vector3 (0,0,i);
-		transform.localEulerAngles = v1;
+		transform.localEulerAngles = new Vector3 (0,0,i);
 	
 	}
 
